@@ -17,12 +17,12 @@ namespace Ticket219629_DefiningColumnsInChildGrid
 		{
 			System.Data.DataSet dataSource = GetDataSet();
 			
-			GridViewTableDefinition parentTableDefinition = new GridViewTableDefinition();
-			parentTableDefinition.DataSource = dataSource.Tables["Details"].DefaultView;
+			GridViewTableDefinition childTableDefinition = new GridViewTableDefinition();
+			childTableDefinition.DataSource = dataSource.Tables["Details"].DefaultView;
 			TableRelation relation = new TableRelation();
 			relation.FieldNames.Add(new FieldDescriptorNamePair("RequestNumber", "RequestNumber"));
-			parentTableDefinition.Relation = relation;
-			this.RadGridView1.TableDefinition.ChildTableDefinitions.Add(parentTableDefinition);
+			childTableDefinition.Relation = relation;
+			this.RadGridView1.TableDefinition.ChildTableDefinitions.Add(childTableDefinition);
 
 			this.RadGridView1.ItemsSource = dataSource.Tables["Requests"].DefaultView;
 		}
